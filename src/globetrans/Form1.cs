@@ -838,8 +838,8 @@ namespace DataGird {
                         nc.HeaderText = aa;
                         nc.Name = aa;
                         nc.SortMode = DataGridViewColumnSortMode.NotSortable; // jinak se to noří
-                        nc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
                         dataGridView1.Columns.Add(nc);
+                        nc.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
                         isMaximum = true;
                     
                 }
@@ -1108,10 +1108,10 @@ namespace DataGird {
          
           
             if (nComparing_ == -1 && nToZacatek - (iDelka * 2) > 0) {
-                nToZacatek -= iDelka; // pokud je v stSearched hledane slovo najdeš prvni hodncotu       
+                nToZacatek -= iDelka * 2; // pokud je v stSearched hledane slovo najdeš prvni hodncotu       
             } else  if (nComparing_ == 0 && nToZacatek - (iDelka * 2) > 0) {
                 nToZacatek -= iDelka;
-            } else  if (nComparing_ == -1 && nToZacatek - iDelka <0 ) {
+            } else  if (nComparing_ == -1 && nToZacatek - (iDelka * 2) <= 0 ) {
                 nToZacatek = 0;
             }
 
