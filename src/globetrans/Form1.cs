@@ -664,7 +664,7 @@ namespace DataGird {
             try {
                 DirectoryInfo dir1 = new DirectoryInfo(sPath);
                 foreach (FileInfo file1 in dir1.GetFiles()) {
-                    if (file1.ToString().Trim().EndsWith(sExtension)) list.Add(file1.ToString());
+                    if (file1.ToString().Trim().EndsWith(sExtension)) list.Add(file1.Name);
                 }
                 return list;
             }
@@ -1399,10 +1399,10 @@ namespace DataGird {
             RichTextBox lRichText = richUp;
             bool bFcToRichBox = true;
 
-            if (((ToolStripMenuItem)sender).Text == "Open original") {
+            if (sender == openOriginalToolStripMenuItem) {
                 lRichText = richUp;
                 bFcToRichBox = true;
-            } else if (((ToolStripMenuItem)sender).Text == "Open translation") {
+            } else if (sender == openTranslationToolStripMenuItem) {
                 lRichText = richDown;
                 bFcToRichBox = false;
             }
@@ -1490,20 +1490,20 @@ namespace DataGird {
             int indexFc = 1;
             string lFile = _fileOriginalName;
 
-            if (((ToolStripMenuItem)sender).Text.StartsWith("Save original as")) {
+            if (sender == saveOriginalAsToolStripMenuItem) {
                 lRichText = richUp;
                 bEditBoxOriginal = true;
                 bShowDialogSaveAsFile = true;
                 lFile = _fileOriginalName;
                 indexFc = 1;
-            } else if (((ToolStripMenuItem)sender).Text.StartsWith("Save translation as")) {
+            } else if (sender == saveTranslationAsToolStripMenuItem) {
                 lRichText = richDown;
                 bShowDialogSaveAsFile = true;
                 bEditBoxOriginal = false;
                 lFile = _fileTranslationName;
                 indexFc = 2;
                 // save original ----------------------------------
-            } else if (((ToolStripMenuItem)sender).Text == "Save original") {
+            } else if (sender == saveToolStripMenuItem) {
                 lRichText = richUp;
                 bEditBoxOriginal = true;
                 lFile = _fileOriginalName;
@@ -1513,7 +1513,7 @@ namespace DataGird {
                     return;
                 }
                 // sace translation -------------------------------
-            } else if (((ToolStripMenuItem)sender).Text == "Save translation") {
+            } else if (sender == saveTranslationToolStripMenuItem) {
                 lRichText = richDown;
                 bEditBoxOriginal = false;
                 lFile = _fileTranslationName;
