@@ -42,7 +42,7 @@ namespace DataGird {
             this.textBoxCelyText.ReadOnly = true;
             this.textBoxCelyText.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBoxCelyText.Size = new System.Drawing.Size(476, 160);
-            this.textBoxCelyText.TabIndex = 1;
+            this.textBoxCelyText.TabIndex = 2;
             // 
             // btOK
             // 
@@ -51,7 +51,7 @@ namespace DataGird {
             this.btOK.Location = new System.Drawing.Point(413, 240);
             this.btOK.Name = "btOK";
             this.btOK.Size = new System.Drawing.Size(75, 23);
-            this.btOK.TabIndex = 2;
+            this.btOK.TabIndex = 1;
             this.btOK.Text = "OK";
             this.btOK.UseVisualStyleBackColor = true;
             // 

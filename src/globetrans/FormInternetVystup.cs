@@ -33,7 +33,7 @@ namespace DataGird {
             this.textBoxZmeny.ReadOnly = true;
             this.textBoxZmeny.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBoxZmeny.Size = new System.Drawing.Size(416, 160);
-            this.textBoxZmeny.TabIndex = 0;
+            this.textBoxZmeny.TabIndex = 2;
             // 
             // linkLabelStazeni
             // 
@@ -52,7 +52,7 @@ namespace DataGird {
             this.btOK.Location = new System.Drawing.Point(353, 180);
             this.btOK.Name = "btOK";
             this.btOK.Size = new System.Drawing.Size(75, 23);
-            this.btOK.TabIndex = 2;
+            this.btOK.TabIndex = 0;
             this.btOK.Text = "OK";
             this.btOK.UseVisualStyleBackColor = true;
             // 

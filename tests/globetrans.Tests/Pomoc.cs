@@ -51,7 +51,7 @@ namespace DataGird.Tests {
                 if (dialog == null || !dialog.Modal) return;
                 timer.Stop();
                 FieldInfo msg = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                zachyceno = dialog.GetType().Name + ": " + (msg != null ? msg.GetValue(dialog) : "") + Texty(dialog);
+                zachyceno = dialog.GetType().Name + " " + dialog.Location + ": " + (msg != null ? msg.GetValue(dialog) : "") + Texty(dialog);
                 dialog.Close();
             };
             timer.Start();
