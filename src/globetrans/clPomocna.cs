@@ -35,7 +35,7 @@ namespace DataGird {
                 if (kv.Key.Split(' ').Length == 2) listDvojslov.Add(kv);
             }
 
-            gs_ListSortStrangeWords = new List<KeyValuePair<string, string>>(listSlov);
+            gs_ListSortStrangeWords = listSlov;
             gs_ListSortStrangeWords.Sort((a, b) => String.Compare(a.Key, b.Key, StringComparison.CurrentCultureIgnoreCase));
             gs_ListSortYourWords = new List<KeyValuePair<string, string>>(listSlov);
             gs_ListSortYourWords.Sort((a, b) => String.Compare(a.Value, b.Value, StringComparison.CurrentCultureIgnoreCase));
