@@ -804,10 +804,7 @@ namespace DataGird {
             foreach (DataGridViewTextBoxColumn c1 in dataGridView1.Columns) {
                 if (dataGridView1.Rows[0].Cells[ii].Value != null) {
                     if (dataGridView1.Rows[0].Cells[ii].Value.ToString().Length > 0) hlavniText = hlavniText + dataGridView1.Rows[0].Cells[ii].Value + " "; else hlavniText = hlavniText + c1.HeaderText + " ";
-                }
-                else {
-                    hlavniText = hlavniText + c1.HeaderText + " ";
-                }
+                } // bez hodnoty: slovo je prelozeno dvojslovim v predchozim sloupci
                 ii++;
             }
             richDown.Text += hlavniText;
@@ -876,14 +873,13 @@ namespace DataGird {
                     continue;
                 }
 
-                if (countHledejo + 1 < mSt.Length) {
+                if (countHledejo + 1 < dataGridView1.Columns.Count) {
                     int mm = 0;
-                    sSemiti = dgg.HeaderText.Trim() + " " + mSt[countHledejo + 1];
+                    sSemiti = (dgg.HeaderText.Trim() + " " + dataGridView1.Columns[countHledejo + 1].HeaderText.Trim()).ToLower();
                     foreach (KeyValuePair<string, string> a1 in _clp.gs_ListSortStrangeDoubleWords) {
                         if (sSemiti.Equals(a1.Key)) {
                             Console.WriteLine(a1.Value);
 
-                            Console.Read();
                             this.dataGridView1.Rows[mm].Cells[countHledejo].Value = a1.Value;
                             semitiFour = true;
                             break;
@@ -1303,7 +1299,11 @@ namespace DataGird {
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyValue == 13)
                 // trim - vymaž bilý znak
-                mojeFC(richUp.Text.Trim());
+                try {
+                    mojeFC(richUp.Text.Trim());
+                } catch (System.Exception exc2) {
+                    MessageBox.Show("Database Error: " + exc2.Message);
+                }
 
         }
 
@@ -1314,7 +1314,7 @@ namespace DataGird {
             string text1 = "", text2 = "";
             bool clickCell1 = false;
             text1 = "";
-            if (e.RowIndex > 0) {
+            if (e.RowIndex > 0 && e.ColumnIndex >= 0) {
 
                 if (dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && dataGridView1.Rows[0].Cells[e.ColumnIndex].Value != null) {
                     text1 = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
@@ -1349,10 +1349,10 @@ namespace DataGird {
             string[] splitString1 = _clp.gs_sNazevLekce.Split('-');
             if (_clp.gs_bPrelozDoAnglictiny) {
                 _clp.gs_bPrelozDoAnglictiny = false;
-                this.Text = "From " + splitString1[0] + " to " + splitString1[1];
+                if (splitString1.Length > 1) this.Text = "From " + splitString1[0] + " to " + splitString1[1];
             } else {
                 _clp.gs_bPrelozDoAnglictiny = true;
-                this.Text = "From " + splitString1[1] + " to " + splitString1[0];
+                if (splitString1.Length > 1) this.Text = "From " + splitString1[1] + " to " + splitString1[0];
             }
         }
 
@@ -1569,9 +1569,9 @@ namespace DataGird {
                 textStream = new FileStream(fileNameF, FileMode.Create);
                 TextWriter fDialog = new StreamWriter(textStream);
 
-                if (sExtensi.Equals(".txt")) {
+                if (!sExtensi.Equals(".rtf")) {
                     if (nRich == 1) fDialog.Write(richUp.Text); else fDialog.Write(richDown.Text);
-                } else if (sExtensi.Equals(".rtf")) {
+                } else {
                     if (nRich == 1) fDialog.Write(richUp.Rtf); else fDialog.Write(richDown.Rtf);
                 }
                 fDialog.Close();

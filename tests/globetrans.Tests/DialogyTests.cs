@@ -28,6 +28,14 @@ namespace DataGird.Tests {
         }
 
         [Fact]
+        public void EnterInTheUpperEditorShowsTheDatabaseErrorAndTheWindowStays() {
+            Form1 form = NovyForm1(true);
+            string dialog = ZachytDialog(() => Volej(form, "richTextBox1_KeyDown", Pole<RichTextBox>(form, "richUp"), new KeyEventArgs(Keys.Enter)));
+            Assert.Contains("Database Error: ", dialog);
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
         public void AboutShowsNameAndAssemblyVersionAtTheMainWindow() {
             Form1 form = NovyForm1(true);
             string dialog = ZachytDialog(() => Klik(form, "aboutToolStripMenuItem_Click", "aboutToolStripMenuItem"));

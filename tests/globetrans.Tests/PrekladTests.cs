@@ -84,6 +84,8 @@ namespace DataGird.Tests {
             string prvni = Bunka(0, 0), druhy = Bunka(1, 0);
             Assert.Equal(new[] { "lehký", "světlo" }, new[] { prvni, druhy }.OrderBy(s => s));
 
+            Volej(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(-1, 1));
+            Assert.Equal(prvni, Bunka(0, 0));
             Volej(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
 
             Assert.Equal(druhy, Bunka(0, 0));
@@ -102,8 +104,22 @@ namespace DataGird.Tests {
         }
 
         [Fact]
-        public void ReverseTranslatesFromTheSecondLanguageToTheFirst() {
+        public void TwoWordEntryFillsTheFirstOfItsColumnsAndOkWritesItOnce() {
             VyberSlovnik();
+            richUp.Text = "Thank you, a cat.";
+            OK();
+            Assert.Equal(new[] { "děkuji", null }, new[] { Bunka(0, 0), Bunka(0, 1) });
+            OK();
+            Assert.Equal("děkuji ", richDown.Text);
+        }
+
+        [Fact]
+        public void ReverseTranslatesFromTheSecondLanguageToTheFirst() {
+            Klik(form, "btReverse_Click", "btReverse");
+            VyberSlovnik();
+            Assert.Equal("From czech to english", form.Text);
+            Klik(form, "btReverse_Click", "btReverse");
+            Assert.Equal("From english to czech", form.Text);
             Klik(form, "btReverse_Click", "btReverse");
             Assert.Equal("From czech to english", form.Text);
 

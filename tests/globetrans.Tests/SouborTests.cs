@@ -35,6 +35,11 @@ namespace DataGird.Tests {
             RichTextBox cteni = new RichTextBox { Rtf = File.ReadAllText(rtf) };
             Assert.StartsWith(@"{\rtf", File.ReadAllText(rtf));
             Assert.Equal("ten velký pes", cteni.Text.TrimEnd());
+
+            string md = DocasnySoubor(".md");
+            NastavPole(form, "_fileOriginalName", md);
+            Klik(form, "saveToolStripMenuItem_Click", "saveToolStripMenuItem");
+            Assert.Equal("the big dog", File.ReadAllText(md));
         }
 
         [Fact]
