@@ -765,7 +765,7 @@ namespace DataGird {
                             }// if Length >0
                         }
 
-                        mSt = s1.ToString().Split(new char[2] { ' ', '\n' });
+                        mSt = s1.Split(new char[2] { ' ', '\n' });
 
                         richUp.SelectionStart = mml.Index;
                         richUp.SelectionLength = mml.Length;
@@ -811,7 +811,6 @@ namespace DataGird {
             dataGridView1.Columns.Clear();
             dataGridView1.Rows.Clear();
             string[] mSt = new string[] { "" };
-            int Count = 0;
 
 
 
@@ -841,7 +840,6 @@ namespace DataGird {
                     
                 }
             }
-            int countSloupcu = 0;
             foreach (DataGridViewTextBoxColumn c in dataGridView1.Columns) {
                 dataGridView1.Rows.Add(mSt);  // mSt
                 dataGridView1.Rows.Add(mSt);  // mSt
@@ -874,13 +872,12 @@ namespace DataGird {
                 }
 
                 if (countHledejo + 1 < dataGridView1.Columns.Count) {
-                    int mm = 0;
                     sSemiti = (dgg.HeaderText.Trim() + " " + dataGridView1.Columns[countHledejo + 1].HeaderText.Trim()).ToLower();
                     foreach (KeyValuePair<string, string> a1 in _clp.gs_ListSortStrangeDoubleWords) {
                         if (sSemiti.Equals(a1.Key)) {
                             Console.WriteLine(a1.Value);
 
-                            this.dataGridView1.Rows[mm].Cells[countHledejo].Value = a1.Value;
+                            this.dataGridView1.Rows[0].Cells[countHledejo].Value = a1.Value;
                             semitiFour = true;
                             break;
                         } // if
@@ -1053,13 +1050,10 @@ namespace DataGird {
             // od těchto aram se neodchylujme dokud není nalezenna hodnota
             //  pokud zde dame na abecední pozici k cem stSearched hledáme
             // nemusíme prolézat celý slovník.
-            int nApprox = iDelka;
             int nComparing_ = 0;
 
             
             int nToZacatek = iDelka;
-
-            int iii = 0;
 
             if (!_clp.gs_bPrelozDoAnglictiny)  {
                 nComparing_ = String.Compare(stSearched, listFc[nToZacatek].Key, StringComparison.CurrentCultureIgnoreCase);
@@ -1097,8 +1091,6 @@ namespace DataGird {
                     break;
                 }
 
-                iii++;
-                
             }// while  pokud se compare neodchyluje tak se pohybuj v tom samém smyslu, když se odchýlii semen stlačuj
           
          
@@ -1119,7 +1111,6 @@ namespace DataGird {
         private List<string> findFC(List<KeyValuePair<string, string>> listFc, string stSearched) {
 
             int zacatek = 0;
-            int count1 = 0;
 
             // nalezení prvního pismene
             int ntmp = 0;
@@ -1267,7 +1258,7 @@ namespace DataGird {
                 outFile.Write(sb.ToString());
             }
             finally {
-                if (outFile != null) ((IDisposable)outFile).Dispose();
+                if (outFile != null) outFile.Dispose();
             }
 
         }
@@ -1310,15 +1301,11 @@ namespace DataGird {
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e) {
 
             // výmena hodnot  v tabulce
-            int rindex = e.RowIndex, cindex = e.ColumnIndex;
             string text1 = "", text2 = "";
-            bool clickCell1 = false;
-            text1 = "";
             if (e.RowIndex > 0 && e.ColumnIndex >= 0) {
 
                 if (dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && dataGridView1.Rows[0].Cells[e.ColumnIndex].Value != null) {
                     text1 = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                    text2 = "";
                     text2 = dataGridView1.Rows[0].Cells[e.ColumnIndex].Value.ToString();
 
                     dataGridView1.Rows[0].Cells[e.ColumnIndex].Value = text1;
@@ -1485,26 +1472,20 @@ namespace DataGird {
 
         private void saveFileAs(object sender) {
 
-            RichTextBox lRichText = richUp;
-            bool bEditBoxOriginal = true, bShowDialogSaveAsFile = false;
+            bool bEditBoxOriginal = true;
             int indexFc = 1;
             string lFile = _fileOriginalName;
 
             if (sender == saveOriginalAsToolStripMenuItem) {
-                lRichText = richUp;
                 bEditBoxOriginal = true;
-                bShowDialogSaveAsFile = true;
                 lFile = _fileOriginalName;
                 indexFc = 1;
             } else if (sender == saveTranslationAsToolStripMenuItem) {
-                lRichText = richDown;
-                bShowDialogSaveAsFile = true;
                 bEditBoxOriginal = false;
                 lFile = _fileTranslationName;
                 indexFc = 2;
                 // save original ----------------------------------
             } else if (sender == saveToolStripMenuItem) {
-                lRichText = richUp;
                 bEditBoxOriginal = true;
                 lFile = _fileOriginalName;
                 indexFc = 1;
@@ -1514,7 +1495,6 @@ namespace DataGird {
                 }
                 // sace translation -------------------------------
             } else if (sender == saveTranslationToolStripMenuItem) {
-                lRichText = richDown;
                 bEditBoxOriginal = false;
                 lFile = _fileTranslationName;
                 indexFc = 2;
@@ -1727,8 +1707,6 @@ namespace DataGird {
                     ik++;
                 }
 
-                // Get the path in the ApplicationData folder.
-                string appDirPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "NetSpell");
                 // Get the application startup folder
                 string startDirPath = Path.Combine(Application.StartupPath, pathFc);
                 string stBuffer = "";
