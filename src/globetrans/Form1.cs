@@ -1288,7 +1288,7 @@ namespace DataGird {
         }
 
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e) {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
                 // trim - vymaž bilý znak
                 try {
                     mojeFC(richUp.Text.Trim());
