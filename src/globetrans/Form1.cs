@@ -859,30 +859,30 @@ namespace DataGird {
                 break;
             }
 
-            // parametry pro hledani semiti four
+            // parametry pro hledani dvojslov
             int countHledejo = 0;
-            string sSemiti = "";
-            bool semitiFour = false;
+            string sDvojslovo = "";
+            bool dvojslovoNalezeno = false;
 
             foreach (DataGridViewTextBoxColumn dgg in dataGridView1.Columns) {
-                if (semitiFour) {
-                    semitiFour = false;
+                if (dvojslovoNalezeno) {
+                    dvojslovoNalezeno = false;
                     countHledejo++;
                     continue;
                 }
 
                 if (countHledejo + 1 < dataGridView1.Columns.Count) {
-                    sSemiti = (dgg.HeaderText.Trim() + " " + dataGridView1.Columns[countHledejo + 1].HeaderText.Trim()).ToLower();
+                    sDvojslovo = (dgg.HeaderText.Trim() + " " + dataGridView1.Columns[countHledejo + 1].HeaderText.Trim()).ToLower();
                     foreach (KeyValuePair<string, string> a1 in _clp.gs_ListSortStrangeDoubleWords) {
-                        if (sSemiti.Equals(a1.Key)) {
+                        if (sDvojslovo.Equals(a1.Key)) {
                             Console.WriteLine(a1.Value);
 
                             this.dataGridView1.Rows[0].Cells[countHledejo].Value = a1.Value;
-                            semitiFour = true;
+                            dvojslovoNalezeno = true;
                             break;
                         } // if
                     } //  foreach  
-                    if (semitiFour) {
+                    if (dvojslovoNalezeno) {
                         countHledejo++;
                         continue;
                     }
@@ -1177,17 +1177,17 @@ namespace DataGird {
                 else if (nComparing == 0) {
                     if (zacatek - 1 < listFc.Count) {
 
-                        // SEMTING FOUR              
-                        bool isSemiti = true;
-                      while(isSemiti && zacatek < listFc.Count) {
+                        // vsechny vyznamy nalezeneho slova
+                        bool dalsiVyznam = true;
+                      while(dalsiVyznam && zacatek < listFc.Count) {
                             if (!_clp.gs_bPrelozDoAnglictiny) {
                                 if (listFc[zacatek].Key.Equals(stSearched)) {
                                     list.Add(listFc[zacatek].Value);
                                     zacatek++;
-                                    isSemiti = true;
+                                    dalsiVyznam = true;
                                 }
                                 else {
-                                    isSemiti = false;
+                                    dalsiVyznam = false;
                                 }
 
                             }
@@ -1196,21 +1196,21 @@ namespace DataGird {
                                     if (listFc[zacatek].Value.Equals(stSearched)) {
                                         list.Add(listFc[zacatek].Key);
                                         zacatek++;
-                                        isSemiti = true;
+                                        dalsiVyznam = true;
                                     }
                                     else {
-                                        isSemiti = false;
+                                        dalsiVyznam = false;
                                     }
                                
                             }
-                            // end Semiti four
+                            // end vsechny vyznamy
                         }
                         
                     }
                     break;
                 } // if
                 else if (nComparing == -1) {
-                    // pokud semiti four nefungují idlyslky nasi jen jednotlive words.
+                    // slovo nenalezeno: nabídni nejbližší slova slovníku.
 
                     int iii = 0;
                     zacatek = zacatek > 10 ? zacatek - 10 : zacatek;
