@@ -76,7 +76,7 @@ namespace DataGird {
         public Form1() {
             InitializeComponent();
             _clp = new clPomocna();
-            menuIemsFromDirFC(Application.StartupPath + "\\data"); // insert into dataToolStripMenuItem dll items from .dll folder
+            menuItemsFromDirFC(Application.StartupPath + "\\data"); // insert into dataToolStripMenuItem the dictionaries from the data folder
 
 
         }
@@ -533,7 +533,7 @@ namespace DataGird {
         //**************************************** V Ý B Ě R   S L O V N Í Č K Ů *****************   
         //**************************************** V Ý B Ě R   S L O V N Í Č K Ů *****************   
         //**************************************** V Ý B Ě R   S L O V N Í Č K Ů *****************   
-        private void menuIemsFromDirFC(string sPath) {
+        private void menuItemsFromDirFC(string sPath) {
             try {
                 DirectoryInfo dir1 = new DirectoryInfo(sPath);
                 foreach (FileInfo file1 in dir1.GetFiles()) {
@@ -581,7 +581,7 @@ namespace DataGird {
             languageInterfaceItem.Name = s.Replace(".", "");
             languageInterfaceItem.Size = new System.Drawing.Size(152, 22);
             languageInterfaceItem.Text = aa;
-            languageInterfaceItem.Click += new System.EventHandler(myToolStripMenuItem_Click);
+            languageInterfaceItem.Click += new System.EventHandler(languageToolStripMenuItem_Click);
             return languageInterfaceItem;
         }
         ////////////////////////////////////////////////////////////////////////////////////////////////////////////
@@ -642,7 +642,7 @@ namespace DataGird {
                 ExceptionFC("FileCreateAndWriteUTF8 \n ", ex);
             }
         }
-        private void myToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void languageToolStripMenuItem_Click(object sender, EventArgs e) {
 
             _sNazevSouboruJazykaInterface = ((ToolStripMenuItem)sender).Text.ToLower() + ".po";
             _listLangSettContent = ReadTextFileLineByLineToListSt(Application.StartupPath + "\\lang\\" + _sNazevSouboruJazykaInterface, 8);
@@ -1263,7 +1263,7 @@ namespace DataGird {
 
         }
 
-        private void mojeFC(string sVstup) {
+        private void najdiVDatabaziFC(string sVstup) {
 
             string connectionString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=g:\\docum_nty\\Visual Studio 2005\\Projects\\NET_FRAME\\sql\\sql_data_to_tab\\Database1.mdf;Integrated Security=True;Connect Timeout=30;User Instance=True";
             string sqlCommand = "SELECT  FirstName, SecondName FROM Slovnik WHERE FirstName LIKE @prefix + '%'";
@@ -1291,7 +1291,7 @@ namespace DataGird {
             if (e.KeyCode == Keys.Enter)
                 // trim - vymaž bilý znak
                 try {
-                    mojeFC(richUp.Text.Trim());
+                    najdiVDatabaziFC(richUp.Text.Trim());
                 } catch (System.Exception exc2) {
                     MessageBox.Show("Database Error: " + exc2.Message);
                 }

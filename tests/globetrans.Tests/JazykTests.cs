@@ -13,7 +13,7 @@ namespace DataGird.Tests {
         }
 
         private string VyberJazyk(Form1 form, string nazev) {
-            return ZachytDialog(() => Volej(form, "myToolStripMenuItem_Click", Jazyk(form, nazev), EventArgs.Empty));
+            return ZachytDialog(() => Volej(form, "languageToolStripMenuItem_Click", Jazyk(form, nazev), EventArgs.Empty));
         }
 
         [Fact]
