@@ -178,8 +178,8 @@ namespace DataGird {
             this.richUp.Size = new System.Drawing.Size(711, 108);
             this.richUp.TabIndex = 2;
             this.richUp.Text = "";
-            this.richUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.richTextBox1_KeyDown);
-            this.richUp.TextChanged += new System.EventHandler(this.richTextBox1_TextChanged);
+            this.richUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.richUp_KeyDown);
+            this.richUp.TextChanged += new System.EventHandler(this.richUp_TextChanged);
             // 
             // btOK
             // 
@@ -1281,13 +1281,13 @@ namespace DataGird {
         //SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**
         //SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**
         //SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**SQL**
-        private void richTextBox1_TextChanged(object sender, EventArgs e) {
+        private void richUp_TextChanged(object sender, EventArgs e) {
             _clp.gs_bRichHorniSelChang = true;
             _clp.gs_nKolikataVetaZriche = 0;
 
         }
 
-        private void richTextBox1_KeyDown(object sender, KeyEventArgs e) {
+        private void richUp_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Enter)
                 // trim - vymaž bilý znak
                 try {

@@ -30,7 +30,7 @@ namespace DataGird.Tests {
         [Fact]
         public void EnterInTheUpperEditorShowsTheDatabaseErrorAndTheWindowStays() {
             Form1 form = NovyForm1(true);
-            string dialog = ZachytDialog(() => Volej(form, "richTextBox1_KeyDown", Pole<RichTextBox>(form, "richUp"), new KeyEventArgs(Keys.Enter)));
+            string dialog = ZachytDialog(() => Volej(form, "richUp_KeyDown", Pole<RichTextBox>(form, "richUp"), new KeyEventArgs(Keys.Enter)));
             Assert.Contains("Database Error: ", dialog);
             Assert.True(form.Visible);
         }
